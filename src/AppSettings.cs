@@ -1,0 +1,191 @@
+namespace Obsalin;
+
+public class AppSettings
+{
+
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private string _phoneFormat;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private string _filterPhoneInitial;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private string _username;
+
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private string _password;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private bool _isSaveOnlyHasPhone;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalListMin;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalListMax;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalNextPageMin;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalNextPageMax;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalDetailMin;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private int _intervalDetailMax;
+    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private string _filterUrls;
+
+    public string PhoneFormat
+    {
+        get
+        {
+            return _phoneFormat;
+        }
+        set
+        {
+            _phoneFormat = value;
+        }
+    }
+
+    public string FilterPhoneInitial
+    {
+        get
+        {
+            return _filterPhoneInitial;
+        }
+        set
+        {
+            _filterPhoneInitial = value;
+        }
+    }
+
+    public string Username
+    {
+        get
+        {
+            return _username;
+        }
+        set
+        {
+            _username = value;
+        }
+    }
+
+    public string Password
+    {
+        get
+        {
+            return _password;
+        }
+        set
+        {
+            _password = value;
+        }
+    }
+
+    public bool IsSaveOnlyHasPhone
+    {
+        get
+        {
+            return _isSaveOnlyHasPhone;
+        }
+        set
+        {
+            _isSaveOnlyHasPhone = value;
+        }
+    }
+
+    public int IntervalListMin
+    {
+        get
+        {
+            return _intervalListMin;
+        }
+        set
+        {
+            _intervalListMin = value;
+        }
+    }
+
+    public int IntervalListMax
+    {
+        get
+        {
+            return _intervalListMax;
+        }
+        set
+        {
+            _intervalListMax = value;
+        }
+    }
+
+    public int IntervalNextPageMin
+    {
+        get
+        {
+            return _intervalNextPageMin;
+        }
+        set
+        {
+            _intervalNextPageMin = value;
+        }
+    }
+
+    public int IntervalNextPageMax
+    {
+        get
+        {
+            return _intervalNextPageMax;
+        }
+        set
+        {
+            _intervalNextPageMax = value;
+        }
+    }
+
+    public int IntervalDetailMin
+    {
+        get
+        {
+            return _intervalDetailMin;
+        }
+        set
+        {
+            _intervalDetailMin = value;
+        }
+    }
+
+    public int IntervalDetailMax
+    {
+        get
+        {
+            return _intervalDetailMax;
+        }
+        set
+        {
+            _intervalDetailMax = value;
+        }
+    }
+
+    public string FilterUrls
+    {
+        get
+        {
+            return _filterUrls;
+        }
+        set
+        {
+            _filterUrls = value;
+        }
+    }
+
+    public AppSettings()
+    {
+        Username = "";
+        Password = "";
+        PhoneFormat = Module1.SERT("", 514775306);
+        FilterPhoneInitial = Module1.SERT("", 1310429537);
+        IsSaveOnlyHasPhone = false;
+        IntervalListMin = 1;
+        IntervalListMax = 5;
+        IntervalNextPageMin = 1;
+        IntervalNextPageMax = 5;
+        IntervalDetailMin = 1;
+        IntervalDetailMax = 5;
+        FilterUrls = Module1.SERT("", 383094875);
+    }
+}
