@@ -149,12 +149,11 @@ namespace Obsalin
             this.TargetLimit = 10;
             this.IsDebug = false;
             this.IsLoadImage = false;
-            // Paging starts at 1, not 0, and ScrollKe matches it, since 0 + 1 gives 1.
+            // Paging starts at 1, not 0, and ScrollKe matches it.
             this.Page = 1;
-            this.ScrollKe = 0 + 1;
-            // The expression works out to false (false || false || false), so a new session always
-            // starts idle.
-            this.IsProcessing = false || (false || false) || (true && false);
+            this.ScrollKe = 1;
+            // A new session always starts idle.
+            this.IsProcessing = false;
             this.IsStopScroll = false;
             // Cfg is stored as passed with no check, so a null settings argument leaves Cfg null.
             this.Cfg = cfg;
@@ -170,11 +169,10 @@ namespace Obsalin
             this.ListIdsStr = new List<string>();
 
             // Jumlah yang diinsert, diupdate dan diignore (ditemukan tapi tidak diproses)
-            this.JmlInsert = 0 + 1 - 1;
-            // Each expression 0 + 1 - 1 gives 0, so the insert, update and skip counts all start
-            // at zero.
-            this.JmlUpdate = 0 + 1 - 1;
-            this.JmlIgnored = 0 + 1 - 1;
+            this.JmlInsert = 0;
+            // The insert, update and skip counts all start at zero.
+            this.JmlUpdate = 0;
+            this.JmlIgnored = 0;
 
             // Update terakhir sekarang
             this.LastUpdate = DateTime.UtcNow;
