@@ -2,7 +2,6 @@ namespace Obsalin;
 
 public class OlxUser
 {
-    [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     private OlxUserData _data;
 
     public OlxUserData data
